@@ -1,0 +1,19 @@
+/*
+ * What the whole program shares: the forms to translate and the debug output.
+ */
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace Obsalin
+{
+    public static class App
+    {
+        public static List<Form> TranslateForms { get; } = new List<Form>();
+
+        public static void Debug(string message, string category)
+        {
+            Console.WriteLine($"[{category}] {message}");
+        }
+    }
+}

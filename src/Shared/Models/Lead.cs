@@ -1,0 +1,9 @@
+/*
+ * One lead that a collection run found.
+ */
+namespace Obsalin.Src.Shared.Models
+{
+    public class Lead
+    {
+    }
+}
