@@ -93,6 +93,7 @@ namespace Obsalin.Tests
             Assert.Equal(10, session.Cfg.IntervalDetailMax);
             Assert.Equal(8, session.Cfg.IntervalNextPageMin);
             Assert.Equal("a.com,b.com", session.Cfg.FilterUrls);
+            Assert.Equal(DateTimeKind.Utc, session.LastUpdate.Kind);
         }
 
         [Fact]
