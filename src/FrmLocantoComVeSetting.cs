@@ -1,6 +1,7 @@
 using Sunny.UI;
 
 using System;
+using System.Windows.Forms;
 
 namespace Obsalin
 {
@@ -100,6 +101,8 @@ namespace Obsalin
                 if (IntervalDetailMin.Text == "0") IntervalDetailMin.Text = "5";
                 if (IntervalDetailMax.Text == "0") IntervalDetailMax.Text = "10";
                 if (FilterUrls.Text.Right(1) == ",") FilterUrls.Text = FilterUrls.Text.Left(FilterUrls.Text.Length - 1);
+                foreach (var interval in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax })
+                    Convert.ToInt32(interval.Text);
 
                 vs = 3;
                 Session.Cfg.Username = Username.Text;
@@ -119,6 +122,8 @@ namespace Obsalin
             catch (Exception ex)
             {
                 App.Debug($"btnOK_Click[{vs},message]:{ex.Message}", "frmLocantoComVe");
+                DialogResult = DialogResult.None;
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 

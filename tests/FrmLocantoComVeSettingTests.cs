@@ -33,9 +33,9 @@ namespace Obsalin.Tests
         }
 
         /// <summary>
-        /// Runs the program on the settings file, and drives its dialog once it is shown.
+        /// Drives the last form that is open once the current loop has shown it.
         /// </summary>
-        private static void Start(string path, Action<Form> drive)
+        private static void Later(Action<Form> drive)
         {
             var timer = new Timer { Interval = 200 };
             timer.Tick += (sender, e) =>
@@ -44,6 +44,14 @@ namespace Obsalin.Tests
                 drive(Application.OpenForms[Application.OpenForms.Count - 1]);
             };
             timer.Start();
+        }
+
+        /// <summary>
+        /// Runs the program on the settings file, and drives its dialog once it is shown.
+        /// </summary>
+        private static void Start(string path, Action<Form> drive)
+        {
+            Later(drive);
             typeof(FrmLocantoComVeSetting).Assembly.EntryPoint.Invoke(null, new object[] { new[] { path } });
         }
 
@@ -111,18 +119,24 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void OkWithANonNumberIntervalGoesToDebugAndKeepsTheEarlierValue()
+        public void OkWithANonNumberIntervalWarnsKeepsTheDialogOpenAndAppliesNothing()
         {
             var session = NewSession();
             var output = new StringWriter();
             var stdout = Console.Out;
             Console.SetOut(output);
+            Form warning = null;
             try
             {
                 using (var form = Open(session))
                 {
+                    Get<TextBox>(form, "Username").Text = "ana";
                     Get<TextBox>(form, "IntervalListMin").Text = "five";
+                    Later(shown => { warning = shown; shown.Close(); });
                     Get<Button>(form, "btnOK").PerformClick();
+
+                    Assert.NotSame(form, warning);
+                    Assert.Equal(DialogResult.None, form.DialogResult);
                 }
             }
             finally
@@ -132,6 +146,7 @@ namespace Obsalin.Tests
 
             Assert.Contains("btnOK_Click", output.ToString());
             Assert.Equal(5, session.Cfg.IntervalListMin);
+            Assert.Equal("", session.Cfg.Username);
         }
 
         [Fact]
