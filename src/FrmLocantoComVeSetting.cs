@@ -168,7 +168,7 @@ namespace Obsalin
             IsSaveOnlyHasPhone.Text = cur.IsSaveOnlyHasPhone;
 
             LblInterval.Text = cur.Interval;
-            LblIntervalList.Text = cur.GetDetail;
+            LblIntervalList.Text = cur.GetList;
             LblIntervalNextPage.Text = cur.NextPage;
             LblIntervalDetail.Text = cur.GetDetail;
             LblSecond1.Text = cur.Seconds;
