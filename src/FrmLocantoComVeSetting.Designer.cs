@@ -53,7 +53,7 @@ namespace Obsalin
             Controls.Add(Tab1);
             ClientSize = new Size(560, 385);
 
-            Load += FrmInstagramSetting_Load;
+            Load += FrmLocantoComVeSetting_Load;
             btnOK.Click += btnOK_Click;
             BtnReset.Click += BtnReset_Click;
             IsSaveOnlyHasPhone.CheckedChanged += IsSaveOnlyHasPhone_CheckedChanged;
