@@ -85,15 +85,15 @@ namespace Obsalin
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            int vs = 0;
+            int step = 0;
 
             try
             {
-                vs = 1;
+                step = 1;
                 Session.Cfg.PhoneFormat = PhoneFormat.Text;
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
 
-                vs = 2;
+                step = 2;
                 if (IntervalListMin.Text == "0") IntervalListMin.Text = "5";
                 if (IntervalListMax.Text == "0") IntervalListMax.Text = "10";
                 if (IntervalNextPageMin.Text == "0") IntervalNextPageMin.Text = "5";
@@ -104,7 +104,7 @@ namespace Obsalin
                 foreach (var interval in new[] { IntervalListMin, IntervalListMax, IntervalNextPageMin, IntervalNextPageMax, IntervalDetailMin, IntervalDetailMax })
                     Convert.ToInt32(interval.Text);
 
-                vs = 3;
+                step = 3;
                 Session.Cfg.Username = Username.Text;
                 Session.Cfg.Password = Password.Text.EncryptRSA("");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
@@ -121,7 +121,7 @@ namespace Obsalin
             }
             catch (Exception ex)
             {
-                App.Debug($"btnOK_Click[{vs},message]:{ex.Message}", "frmLocantoComVe");
+                App.Debug($"btnOK_Click[{step},message]:{ex.Message}", "frmLocantoComVe");
                 DialogResult = DialogResult.None;
                 MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
