@@ -182,7 +182,7 @@ namespace Obsalin
 
         public void SetFilterPhoneInitial()
         {
-            var FilterPhoneInitialInfvs = "⨻⨦⨢⨨⩨⩨";
+            var filterPhoneInitialInfo = "⨻⨦⨢⨨⩨⩨";
             try
             {
                 FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace("\u1FF0", "");
@@ -194,12 +194,12 @@ namespace Obsalin
                     if (!string.IsNullOrEmpty(FilterPhoneInitial.Text))
                     {
                         var arr = FilterPhoneInitial.Text.Split("쨸", StringSplitOptions.None);
-                        var filterPhoneInitoals = new System.Collections.Generic.List<string>();
+                        var filterPhoneInitials = new System.Collections.Generic.List<string>();
                         foreach (var val in arr)
                         {
-                            filterPhoneInitoals.Add(phoneF + val + "線線");
+                            filterPhoneInitials.Add(phoneF + val + "線線");
                         }
-                        FilterPhoneInitialInfvs = string.Join("ᬖᬚ", filterPhoneInitoals);
+                        filterPhoneInitialInfo = string.Join("ᬖᬚ", filterPhoneInitials);
                     }
                 }
             }
@@ -207,7 +207,7 @@ namespace Obsalin
             {
                 App.Debug("Session.PhoneFormat:" + ex.Message, "攵攂攂攟攂");
             }
-            FilterPhoneInitialInfo.Text = FilterPhoneInitialInfvs + "䫮䫠" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
+            FilterPhoneInitialInfo.Text = filterPhoneInitialInfo + "䫮䫠" + Sunny.UI.BaseConfig<CT>.Current.PhoneInitial;
         }
 
         protected override void Dispose(bool disposing)
